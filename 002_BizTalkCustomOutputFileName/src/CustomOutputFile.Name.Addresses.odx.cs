@@ -4,6 +4,20 @@ namespace BizTalk.CustomOutputFile.Name {
     
     
     /// <summary>
+    ///The message type of both port types' operations: one part holding an Addresses document.
+    ///</summary>
+    [System.SerializableAttribute()]
+    public sealed class __messagetype_BizTalk_CustomOutputFile_Name_Addresses : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage {
+        
+        public Microsoft.XLANGs.Core.Part part;
+        
+        public __messagetype_BizTalk_CustomOutputFile_Name_Addresses(string msgName, Microsoft.XLANGs.Core.Context ctx) : 
+                base(msgName, ctx) {
+            this.part = new Microsoft.XLANGs.Core.Part(this, typeof(Addresses));
+        }
+    }
+    
+    /// <summary>
     ///This is a port type that represents incoming messages.
     ///</summary>
     [System.SerializableAttribute()]
