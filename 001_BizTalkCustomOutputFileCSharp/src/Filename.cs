@@ -65,34 +65,34 @@ namespace BizTalk.CustomOutputFile.CSharp
 			switch(intRes)
 			{
 				case 0:
-					strPrefix = "000000000";
+					strPrefix = "0000000000";
 					break;
 				case 1:
-					strPrefix = "00000000";
+					strPrefix = "000000000";
 					break;
 				case 2:
-					strPrefix = "0000000";
+					strPrefix = "00000000";
 					break;
 				case 3:
-					strPrefix = "000000";
+					strPrefix = "0000000";
 					break;
 				case 4:
-					strPrefix = "00000";
+					strPrefix = "000000";
 					break;
 				case 5:
-					strPrefix = "0000";
+					strPrefix = "00000";
 					break;
 				case 6:
-					strPrefix = "000";
+					strPrefix = "0000";
 					break;
 				case 7:
-					strPrefix = "00";
+					strPrefix = "000";
 					break;
 				case 8:
-					strPrefix = "0";
+					strPrefix = "00";
 					break;
 				case 9:
-					strPrefix = "";
+					strPrefix = "0";
 					break;
 			}
 			return strPrefix;
