@@ -28,7 +28,7 @@ namespace CustomOutputFile.Example {
             string written = null;
             BTXSession session = new BTXSession(message => {
                 written = Path.Combine(args[1], (string)message.GetPropertyValue(typeof(FILE.ReceivedFileName)));
-                message.Parts[0].Document.Save(written);
+                File.WriteAllText(written, message.Parts[0].Document.OuterXml);
             });
             foreach (string input in inputs) {
                 XmlDocument document = new XmlDocument();
