@@ -2,6 +2,8 @@
 // stubs/SqlServer/run.sh starts), and the padding and error rules it rests on.
 namespace CustomOutputFile.Tests {
     using System;
+    using System.Data.SqlClient;
+    using System.IO;
     using System.Reflection;
     using BizTalk.CustomOutputFile.CSharp;
     using Xunit;
@@ -18,9 +20,18 @@ namespace CustomOutputFile.Tests {
         }
         
         [Fact]
-        public void DatabaseErrorGivesTheZeroPrefixAlone() {
+        public void DatabaseErrorIsPrintedAndThrownInsteadOfAFileName() {
             // With no value the procedure's parameter is not supplied, and the server refuses the call.
-            Assert.Equal("0000000000", Filename.GetFileName(null));
+            TextWriter console = Console.Out;
+            StringWriter printed = new StringWriter();
+            Console.SetOut(printed);
+            try {
+                SqlException error = Assert.Throws<SqlException>(() => Filename.GetFileName(null));
+                Assert.Contains(error.Message, printed.ToString());
+            }
+            finally {
+                Console.SetOut(console);
+            }
         }
         
         [Theory]

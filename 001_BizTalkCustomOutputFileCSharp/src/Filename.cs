@@ -119,17 +119,17 @@ namespace BizTalk.CustomOutputFile.CSharp
 				};
 				prams[0].Value = id;
 
-				// A null or DBNull result from the procedure also converts to an empty string
+				// A null or DBNull result from the procedure converts to an empty string
 				// here.
 				strRes = Convert.ToString(GetSingleValue("spGetAndUpdateFileSequenceNumber", 
 					conString, prams));
 			}
 			catch (SqlException exc)
 			{
-				Console.Write("GetFileNumber", exc.Message.ToString());
-				// On a database error the number becomes empty, so the file name is the zero
-				// prefix alone.
-				strRes = "";
+				Console.WriteLine("GetFileNumber: {0}", exc.Message.ToString());
+				// On a database error there is no number, so the caller gets the error and no file
+				// name that could clash with another.
+				throw;
 			}
 			//Return the number...
 			return strRes;
