@@ -65,8 +65,7 @@ namespace BizTalk.CustomOutputFile.Name {
         public override Microsoft.XLANGs.Core.PortBase Clone() {
             // The copy constructor passes this port to the base, which carries over the transport
             // settings and pending messages held by the proxy.
-            CustomOutputFile_Receive_PortType p = new CustomOutputFile_Receive_PortType(this);
-            return p;
+            return new CustomOutputFile_Receive_PortType(this);
         }
         
         /// <summary>
@@ -98,13 +97,12 @@ namespace BizTalk.CustomOutputFile.Name {
             // length, here both zero.
             System.Type[] faults = new System.Type[] {
                     };
-            System.Type[] faults0 = faults;
             string[] faultMasks = new string[] {
                     };
             // The request type must be the same message type as the one in the
             // PortTypeOperationAttribute, or incoming Addresses documents will not match this
             // operation.
-            CustomOutputFile_Receive_Operation = new Microsoft.XLANGs.Core.OperationInfo(name, of, implClass, requestType, null, faults0, faultMasks);
+            CustomOutputFile_Receive_Operation = new Microsoft.XLANGs.Core.OperationInfo(name, of, implClass, requestType, null, faults, faultMasks);
             __access = Microsoft.XLANGs.BaseTypes.EXLangSAccess.ePublic;
         }
     }
@@ -157,8 +155,7 @@ namespace BizTalk.CustomOutputFile.Name {
         public override Microsoft.XLANGs.Core.PortBase Clone() {
             // Cloning gives each process instance its own port object while sharing the static
             // operation table.
-            AddressSend_PortType p = new AddressSend_PortType(this);
-            return p;
+            return new AddressSend_PortType(this);
         }
         
         /// <summary>
@@ -187,12 +184,11 @@ namespace BizTalk.CustomOutputFile.Name {
             System.Type requestType = typeof(__messagetype_BizTalk_CustomOutputFile_Name_Addresses);
             System.Type[] faults = new System.Type[] {
                     };
-            System.Type[] faults0 = faults;
             string[] faultMasks = new string[] {
                     };
             // The response type is null and the fault list is empty, so nothing is expected back
             // from the send.
-            AddressSend_op = new Microsoft.XLANGs.Core.OperationInfo(name, of, implClass, requestType, null, faults0, faultMasks);
+            AddressSend_op = new Microsoft.XLANGs.Core.OperationInfo(name, of, implClass, requestType, null, faults, faultMasks);
             __access = Microsoft.XLANGs.BaseTypes.EXLangSAccess.ePublic;
         }
     }

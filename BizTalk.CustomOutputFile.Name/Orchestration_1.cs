@@ -673,32 +673,29 @@ namespace BizTalk.CustomOutputFile.Name
         // leave only the second.
         public static System.Collections.Hashtable PortsInformation {
             get {
-                System.Collections.Hashtable turn = new System.Collections.Hashtable();
-                turn[_portInfo[0].Name] = _portInfo[0];
-                turn[_portInfo[1].Name] = _portInfo[1];
-                return turn;
+                System.Collections.Hashtable t = new System.Collections.Hashtable();
+                t[_portInfo[0].Name] = _portInfo[0];
+                t[_portInfo[1].Name] = _portInfo[1];
+                return t;
             }
         }
         
         // Returns a fresh empty array on each call because this service invokes no other service.
         public static System.Type[] InvokedServicesTypes {
             get {
-                System.Type[] temp = new System.Type[0];
-                return temp;
+                return new System.Type[0];
             }
         }
         
         public static System.Type[] CalledServicesTypes {
             get {
-                System.Type[] temp = new System.Type[0];
-                return temp;
+                return new System.Type[0];
             }
         }
         
         public static System.Type[] ExecedServicesTypes {
             get {
-                System.Type[] temp = new System.Type[0];
-                return temp;
+                return new System.Type[0];
             }
         }
         
@@ -785,7 +782,7 @@ namespace BizTalk.CustomOutputFile.Name
                 // Runs the body's Finally, ends the service, then commits the root, in that order.
                 case 4:
                     __ctx_1.Finally();
-                    ServiceDone(__seg, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[0])));
+                    ServiceDone(__seg, __ctx);
                     __rootContext.OnCommit();
                     break;
             }
