@@ -51,18 +51,17 @@ namespace BizTalk.CustomOutputFile.CSharp
 
       
 			//Write out the prefixes.  
-			string strFilename = strPrefix + strRes;
-			return strFilename;
+			return strPrefix + strRes;
 		}
 
 		/// <summary>
 		/// The prefix depends only on the length of the number; any length outside 0 to 9,
 		/// including negative, gets no prefix.
 		/// </summary>
-		private static string PadSequenceNumber(int intRes)
+		private static string PadSequenceNumber(int intStrLength)
 		{
 			string strPrefix = "";
-			switch(intRes)
+			switch(intStrLength)
 			{
 				case 0:
 					strPrefix = "0000000000";
@@ -126,7 +125,7 @@ namespace BizTalk.CustomOutputFile.CSharp
 			}
 			catch (SqlException exc)
 			{
-				Console.WriteLine("GetFileNumber: {0}", exc.Message.ToString());
+				Console.WriteLine("GetFileNumber: {0}", exc.Message);
 				// On a database error there is no number, so the caller gets the error and no file
 				// name that could clash with another.
 				throw;
