@@ -1,4 +1,4 @@
-// Job 1: Filename.GetFileName against the OutputFile database (the SQL Server stand-in that
+// Filename.GetFileName against the OutputFile database (the SQL Server stand-in that
 // stubs/SqlServer/run.sh starts), and the padding and error rules it rests on.
 namespace CustomOutputFile.Tests {
     using System;

@@ -1,4 +1,4 @@
-// Jobs 2 and 3: an Addresses document run through Orchestration_1 on the engine stand-in, as the
+// An Addresses document run through Orchestration_1 on the engine stand-in, as the
 // example runs it; the Address map builds the sent message and GetFileName names it.
 namespace CustomOutputFile.Tests {
     using System.Collections.Generic;
